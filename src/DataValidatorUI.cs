@@ -456,6 +456,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             // start.
             string configFile = Path.Combine(Directory.GetCurrentDirectory(), "DataValidatorConfig.xml");
             this.udmMainForm.SaveAsXML(configFile);
+            DeleteFilesFromTemp();
             this.Close();
         }
 
@@ -607,6 +608,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 // Code page 28591 is ISO-8859-1, so each byte maps to one character whatever the
                 // file's declared encoding.
                 this.rtbData.Text = File.ReadAllText(m_fileName.TmpDataFilename, Encoding.GetEncoding(28591));
+                GetXmlForTreeView(m_fileName.TmpDataFilename);
 
                 if (m_fileName.TmpDataFilename != "")
                 {
@@ -874,10 +876,11 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
 
                 // If no row is selected, pos stays 0 and row 0 is used. If several rows are
                 // selected, the last one in the loop wins. Column 2 must parse as an int line
-                // number; a parse or range failure is only written to the debug output.
+                // number; a parse or range failure is only written to the debug output. The
+                // error's line counts from 1, the text box's lines from 0.
                 var test1 = this.ugvSchemaErrorList.Rows[pos];
                 var test2 = this.ugvSchemaErrorList.DisplayLayout.Bands[0].Columns[2];
-                var test3 = int.Parse(test1.GetCellText(test2));
+                var test3 = int.Parse(test1.GetCellText(test2)) - 1;
 
                 rtbData.Focus();
                 rtbData.SelectionStart = test3;
@@ -1037,6 +1040,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         private void ReloadDataFromDatabase()
         {
             m_fileName.TmpDataFilename = string.Empty;
+            new DataExchange.Database.ReadDataFromDatabase().ReadForValidation(m_fileName, m_cInfo, m_dbConnectionProperties, m_errorLogger);
             if (!string.IsNullOrEmpty(m_fileName.TmpDataFilename))
             {
                 ValidateValvaRiaFormatData();
@@ -1053,7 +1057,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                     OpenNewFileToValidate();
                 break;
                 case "SaveExportFile":
-                    SaveDataFile();
+                    SaveDataToNewFile();
                 break;
                 case "SaveDataFile":
                     SaveDataFile();

@@ -278,6 +278,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 trvRules.Nodes[0].Nodes[nodePosition].Nodes.Add(newNode);
                 TreeNode lastNode = trvRules.Nodes[0].Nodes[nodePosition].Nodes[trvRules.Nodes[0].Nodes[nodePosition].Nodes.Count - 1];
                 var nodeName = lastNode.Name;
+                trvRules.SelectedNode = lastNode;
 
                 ugvUserRule.Visible = true;
                 chbExecute.Visible = true;
@@ -302,9 +303,9 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             // throws.
             TreeNode lastNode = trvRules.Nodes[0].Nodes[nodeLevel].Nodes[trvRules.Nodes[0].Nodes[nodeLevel].Nodes.Count - 1];
             // Reads the six characters after index 2 of the last rule's name in the category. The
-            // result is "R" followed by that number plus one.
+            // result is the last rule's first two characters followed by that number plus one.
             var lastRuleNo = int.Parse(lastNode.Name.Substring(2, 6));
-            var newRuleNo = string.Format("R{0}", ++lastRuleNo);
+            var newRuleNo = string.Format("{0}{1}", lastNode.Name.Substring(0, 2), ++lastRuleNo);
 
             return newRuleNo;
         }
@@ -382,6 +383,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             else
             {
                 DataRow drRule = ruleSetXml.Tables["RuleSet"].NewRow();
+                drRule["ruleId"] = lblRule_Id.Text;
                 drRule["description"] = ruleName;
                 drRule["task"] = executable;
                 ruleSetXml.Tables["RuleSet"].Rows.Add(drRule);
@@ -396,9 +398,8 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                     identityRuleSet = int.Parse(r1["ruleSetId"].ToString());
                 }
 
-                // Each grid row adds one RuleItem, then one TableConditions row per grid row and,
-                // under each of those, one AttributeConditions row per grid row. Two grid rows
-                // give 2 RuleItem, 4 TableConditions and 8 AttributeConditions rows.
+                // Each grid row adds one RuleItem with one TableConditions row and, under it, one
+                // AttributeConditions row, all taken from that grid row.
                 for (int i = 0; i < ruleTable.Rows.Count; i++)
                 {
                     DataRow drRuleItem = ruleSetXml.Tables["RuleItem"].NewRow();
@@ -416,7 +417,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                         identityRuleItem = int.Parse(r2["ruleItemId"].ToString());
                     }
 
-                    for (int j = 0; j < ruleTable.Rows.Count; j++)
+                    int j = i;
                     {
                         DataRow drTableCondition = ruleSetXml.Tables["TableConditions"].NewRow();
                         drTableCondition["tableAttribute"] = ruleTable.Rows[j]["tableAttribute"].ToString();
@@ -430,7 +431,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                             identityTableAttribute = int.Parse(r3["tableAttributeId"].ToString());
                         }
 
-                        for (int k = 0; k < ruleTable.Rows.Count; k++)
+                        int k = i;
                         {
                             DataRow drConditionTable = ruleSetXml.Tables["AttributeConditions"].NewRow();
                             drConditionTable["operation"] = ruleTable.Rows[k]["operation"].ToString();
@@ -445,7 +446,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
 
             // The whole dataset is written back over the rules file, and the tree is then rebuilt
             // from that file.
-            ruleSetXml.WriteXml(TORLATIX.ValvaRia.DataValidator.UI.Properties.Settings.Default.Rules);
+            ruleSetXml.WriteXml(TORLATIX.ValvaRia.DataValidator.UI.Properties.Settings.Default.Rules, XmlWriteMode.WriteSchema);
 
             System.Collections.Generic.List<TORLATIX.ValvaRia.DataValidator.UI.Logic.Mapping> mappingList = this.LoadTreeView();
             BuildTree(mappingList);
