@@ -337,7 +337,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         private void btnDeleteRule_Click(object sender, EventArgs e)
         {
             // Removes the node from the tree only; the rules file is not changed here.
-            trvRules.Nodes.Remove(trvRules.SelectedNode);
+            trvRules.SelectedNode.Remove();
         }
 
         private void btnSaveRule_Click(object sender, EventArgs e)
