@@ -126,7 +126,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>
-        /// Anything but Default and No shows the new row (at the bottom of the view).
+        /// Anything but Default and No shows the add row above the view.
         /// </summary>
         public AllowAddNew AllowAddNew
         {
@@ -310,6 +310,9 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGrid : UserControl, ISupportInitialize
     {
         internal readonly DataGridView View = new DataGridView();
+        // The add row: Mono's view loses what is typed into a bound new row, so new rows are
+        // filled in here and added to the table when the user presses Enter or leaves it.
+        private readonly AddRowView addRow = new AddRowView();
         private object dataSource;
         private string lastSelection = string.Empty;
 
@@ -325,8 +328,15 @@ namespace Infragistics.Win.UltraWinGrid
             View.MouseUp += (s, e) => CheckSelection();
             View.KeyUp += (s, e) => CheckSelection();
             View.DataBindingComplete += (s, e) => ApplySettings();
-            View.CellBeginEdit += OnCellBeginEdit;
             Controls.Add(View);
+            addRow.Dock = DockStyle.Top;
+            addRow.AllowUserToAddRows = false;
+            addRow.RowHeadersWidth = View.RowHeadersWidth;
+            addRow.ScrollBars = ScrollBars.None;
+            addRow.Height = addRow.ColumnHeadersHeight + addRow.RowTemplate.Height + 3;
+            addRow.EnterPressed += (s, e) => AddRow();
+            addRow.Leave += (s, e) => AddRow();
+            Controls.Add(addRow);
             ApplySettings();
         }
 
@@ -359,6 +369,12 @@ namespace Infragistics.Win.UltraWinGrid
                     }
                     DisplayLayout.Bands.Clear();
                     DisplayLayout.Bands.Add(band);
+                    addRow.Columns.Clear();
+                    foreach (DataColumn column in Table.Columns)
+                    {
+                        addRow.Columns.Add(column.ColumnName, column.ColumnName);
+                    }
+                    addRow.Rows.Add();
                 }
                 View.DataSource = value;
                 ApplySettings();
@@ -444,23 +460,24 @@ namespace Infragistics.Win.UltraWinGrid
                 View.SelectionMode = selection;
             }
             View.EditMode = rowSelect ? DataGridViewEditMode.EditProgrammatically : DataGridViewEditMode.EditOnKeystrokeOrF2;
-            bool add = settings.AllowAddNew != AllowAddNew.Default && settings.AllowAddNew != AllowAddNew.No;
-            if (View.AllowUserToAddRows != add)
-            {
-                View.AllowUserToAddRows = add;
-            }
+            addRow.Visible = Table != null && settings.AllowAddNew != AllowAddNew.Default && settings.AllowAddNew != AllowAddNew.No;
+            View.AllowUserToAddRows = false;
+            View.ReadOnly = settings.AllowUpdate == DefaultableBoolean.False;
             View.AllowUserToDeleteRows = settings.AllowDelete == DefaultableBoolean.True;
-            View.AutoSizeColumnsMode = DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns
+            View.AutoSizeColumnsMode = addRow.AutoSizeColumnsMode = DisplayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns
                 ? DataGridViewAutoSizeColumnsMode.Fill
                 : DataGridViewAutoSizeColumnsMode.None;
             if (Table != null)
             {
                 foreach (var column in DisplayLayout.Bands[0].Columns)
                 {
-                    var shown = View.Columns[column.Key];
-                    if (shown != null)
+                    foreach (var view in new[] { View, addRow })
                     {
-                        shown.Visible = !column.Hidden;
+                        var shown = view.Columns[column.Key];
+                        if (shown != null)
+                        {
+                            shown.Visible = !column.Hidden;
+                        }
                     }
                 }
             }
@@ -468,11 +485,59 @@ namespace Infragistics.Win.UltraWinGrid
             View.PerformLayout();
         }
 
-        private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        /// <summary>
+        /// The add row's view; Enter, also while a cell is edited, adds the row.
+        /// </summary>
+        private class AddRowView : DataGridView
         {
-            var item = View.Rows[e.RowIndex].DataBoundItem as DataRowView;
-            e.Cancel = DisplayLayout.Override.AllowUpdate == DefaultableBoolean.False
-                && item != null && !item.IsNew && item.Row.RowState != DataRowState.Added;
+            public event EventHandler EnterPressed;
+
+            protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+            {
+                if (keyData == Keys.Enter)
+                {
+                    EnterPressed?.Invoke(this, EventArgs.Empty);
+                    return true;
+                }
+                return base.ProcessCmdKey(ref msg, keyData);
+            }
+        }
+
+        /// <summary>
+        /// Adds what is filled in on the add row to the table as a new row, and empties the add row.
+        /// </summary>
+        private void AddRow()
+        {
+            addRow.EndEdit();
+            if (Table == null || addRow.Rows.Count == 0)
+            {
+                return;
+            }
+            DataRow row = null;
+            foreach (DataGridViewCell cell in addRow.Rows[0].Cells)
+            {
+                if (!string.IsNullOrEmpty(Convert.ToString(cell.Value)))
+                {
+                    row = row ?? Table.NewRow();
+                    try
+                    {
+                        row[cell.ColumnIndex] = cell.Value;
+                    }
+                    catch (ArgumentException)
+                    {
+                        // A value the column can't hold keeps the add row as it is.
+                        return;
+                    }
+                }
+            }
+            if (row != null)
+            {
+                Table.Rows.Add(row);
+                foreach (DataGridViewCell cell in addRow.Rows[0].Cells)
+                {
+                    cell.Value = null;
+                }
+            }
         }
     }
 }
