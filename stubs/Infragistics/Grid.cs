@@ -358,9 +358,11 @@ namespace Infragistics.Win.UltraWinGrid
             get { return dataSource; }
             set
             {
+                // The same table bound again keeps its layout (hidden columns).
+                bool rebind = value != dataSource;
                 dataSource = value;
                 lastSelection = string.Empty;
-                if (Table != null)
+                if (Table != null && rebind)
                 {
                     var band = new UltraGridBand(Table.TableName, -1);
                     foreach (DataColumn column in Table.Columns)

@@ -152,12 +152,12 @@ namespace TORLATIX.ValvaRia.DataExchange.BLL
 
     public class Transformation
     {
+        /// <summary>
+        /// The data file already is XML, so the transformation needs nothing of the config.
+        /// </summary>
         public Transformation(ConfigInfo cInfo)
         {
-            ConfigInfo = cInfo;
         }
-
-        public ConfigInfo ConfigInfo { get; }
 
         /// <summary>
         /// Reads the temp data file into fileName.ExportDataSet.
