@@ -19,10 +19,6 @@ namespace DataValidator.UI.Tests
 
         public void Dispose()
         {
-            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                form.Dispose();
-            }
             data.Dispose();
         }
 

@@ -26,7 +26,6 @@ namespace DataValidator.UI.Tests
 
         public void Dispose()
         {
-            form.Dispose();
             data.Dispose();
         }
 

@@ -37,8 +37,15 @@ namespace DataValidator.UI.Tests
             get { return Path.Combine(Folder, "Sample.xml"); }
         }
 
+        /// <summary>
+        /// Closes every window a test left open, then removes the folder.
+        /// </summary>
         public void Dispose()
         {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                form.Dispose();
+            }
             Directory.SetCurrentDirectory(Path.GetTempPath());
             try
             {
