@@ -19,6 +19,8 @@ namespace DataValidator.UI.Tests
         {
             Folder = Path.Combine(Path.GetTempPath(), "dv-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
+            // Mono's file dialog opens in the Desktop folder and warns over itself where it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
             foreach (var file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data")))
             {
                 File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)));
