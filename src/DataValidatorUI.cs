@@ -606,7 +606,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 m_tmpFileList.Add(m_fileName.TmpOriginDataFile);
 
                 // Code page 28591 is ISO-8859-1, so each byte maps to one character whatever the
-                // file's declared encoding.
+                // file's declared encoding. The text is written back in it, so the bytes stay.
                 this.rtbData.Text = File.ReadAllText(m_fileName.TmpDataFilename, Encoding.GetEncoding(28591));
                 GetXmlForTreeView(m_fileName.TmpDataFilename);
 
@@ -694,8 +694,8 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void replicateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Re-running the schema check uses a new UTF-8 temp copy of the edited text. The file
-            // loaded at open is left untouched.
+            // Re-running the schema check uses a new temp copy of the edited text, written in the
+            // code page it was read in. The file loaded at open is left untouched.
             if (m_dataChanged)
             {
                 var readerWriter = new ReadWrite(m_cInfo, m_errorLogger);
@@ -703,7 +703,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 var tmpFileName = readerWriter.CreateTemporaryFile(m_fileName.ImportFileExtension);
                 Trace.WriteLine(tmpFileName);
 
-                File.WriteAllText(tmpFileName, rtbData.Text, Encoding.UTF8);
+                File.WriteAllText(tmpFileName, rtbData.Text, Encoding.GetEncoding(28591));
 
                 m_fileName.TmpDataFilename = tmpFileName;
                 m_tmpFileList.Add(tmpFileName);
@@ -755,7 +755,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             saveDataToFile.Filter = @"ValvaRia XML-Dateien|*.xml|Alle Dateien|*.*";
             if (saveDataToFile.ShowDialog() == DialogResult.OK)
             {
-                File.WriteAllText(saveDataToFile.FileName, rtbData.Text);
+                File.WriteAllText(saveDataToFile.FileName, rtbData.Text, Encoding.GetEncoding(28591));
             }
         }
 
@@ -774,7 +774,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 var tmpFileName = readerWriter.CreateTemporaryFile(m_fileName.ImportFileExtension);
                 Trace.WriteLine(tmpFileName);
 
-                File.WriteAllText(tmpFileName, rtbData.Text, Encoding.UTF8);
+                File.WriteAllText(tmpFileName, rtbData.Text, Encoding.GetEncoding(28591));
 
                 m_tmpFileList.Add(tmpFileName);
             }

@@ -136,21 +136,25 @@ namespace DataValidator.UI.Tests
         [Fact]
         public void SaveDataWritesTheEditedTextOverTheOpenedFile()
         {
+            File.WriteAllText(data.Sample, File.ReadAllText(data.Sample).Replace("Pipe 2", "Rohr ü"));
             var form = OpenSample();
             Text(form).Text = Text(form).Text.Replace("7,5", "7.5");
             TestData.Click(form, "Save data");
             Assert.Contains("<Length>7.5</Length>", File.ReadAllText(data.Sample));
+            Assert.Contains("Rohr ü", File.ReadAllText(data.Sample));
         }
 
         [Fact]
         public void SaveWritesTheTextToTheChosenFile()
         {
+            File.WriteAllText(data.Sample, File.ReadAllText(data.Sample).Replace("Pipe 1", "Rohr ü"));
             var form = OpenSample();
             Text(form).Text = Text(form).Text.Replace("Pipe 2", "Pipe 22");
             var file = Path.Combine(data.Folder, "Saved.xml");
             TestData.AnswerFileDialog(file);
             TestData.Click(form, "Save");
             Assert.Contains("Pipe 22", File.ReadAllText(file));
+            Assert.Contains("Rohr ü", File.ReadAllText(file));
             Assert.DoesNotContain("Pipe 22", File.ReadAllText(data.Sample));
         }
 
