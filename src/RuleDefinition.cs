@@ -188,9 +188,9 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             DataSet dataSetRules = new DataSet();
             dataSetRules.ReadXml(TORLATIX.ValvaRia.DataValidator.UI.Properties.Settings.Default.Rules);
 
-            // These are the German fallback texts passed to Translation.Txt in BuildTree.
-            // Selecting the root or a category hides the rule editor.
-            if (ruleName == "Unveränderbar" || ruleName == "Vollständigkeit" || ruleName == "Plausibilität" || ruleName == "Einheitlichkeit")
+            // Selecting the root or a category hides the rule editor. Their texts come from
+            // Translation.Txt, so they are told apart from rules by their level.
+            if (trvRules.SelectedNode.Level < 2)
             {
                 ugvUserRule.Visible = false;
                 chbExecute.Visible = false;
@@ -237,7 +237,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             DataSet dataSetRules = new DataSet();
             dataSetRules.ReadXml(TORLATIX.ValvaRia.DataValidator.UI.Properties.Settings.Default.Rules);
 
-            if (nodePath != "Unveränderbar")
+            if (nodePath != trvRules.Nodes[0].Text)
             {
                 // Drops the root segment and, if a rule is selected, the rule segment. Only the
                 // category name is left, so both a category and a rule inside it work as the
@@ -250,20 +250,14 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                     nodePath = nodePath.Substring(0, nodePath.LastIndexOf('\\'));
                 }
 
-                // A path that matches no category keeps nodePosition 0.
-                switch (nodePath)
+                // The category is found by its text as Translation.Txt gave it. A path that
+                // matches no category keeps nodePosition 0.
+                foreach (TreeNode categoryNode in trvRules.Nodes[0].Nodes)
                 {
-                    case "Vollständigkeit":
-                        nodePosition = 0;
-                        break;
-
-                    case "Plausibilität":
-                        nodePosition = 1;
-                        break;
-
-                    case "Einheitlichkeit":
-                        nodePosition = 2;
-                        break;
+                    if (categoryNode.Text == nodePath)
+                    {
+                        nodePosition = categoryNode.Index;
+                    }
                 }
 
                 ruleNo = GetNextFreeRuleNr(nodePosition);
@@ -299,8 +293,13 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
 
         private string GetNextFreeRuleNr(int nodeLevel)
         {
-            // The category must already hold at least one rule. Otherwise the index is -1 and this
-            // throws.
+            // A category without rules starts at its first id, "R1" and the category number
+            // (as BuildTree reads it at index 2) followed by "00001".
+            if (trvRules.Nodes[0].Nodes[nodeLevel].Nodes.Count == 0)
+            {
+                return string.Format("R1{0}00001", nodeLevel + 1);
+            }
+
             TreeNode lastNode = trvRules.Nodes[0].Nodes[nodeLevel].Nodes[trvRules.Nodes[0].Nodes[nodeLevel].Nodes.Count - 1];
             // Reads the six characters after index 2 of the last rule's name in the category. The
             // result is the last rule's first two characters followed by that number plus one.
@@ -353,24 +352,25 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         /// </summary>
         private void AddingRuleToXml(string ruleName, bool executable, DataTable ruleTable)
         {
-            // The first grid row's ruleId is used as the ruleSetId filter, so the grid must have
-            // at least one row. It is inserted unquoted and must read as a number in the filter.
-            var taskType = ruleTable.Rows[0]["ruleId"].ToString();
+            // The ruleId column's default is the rule's ruleSetId, 0 for a new rule, also when the
+            // grid has no rows. It is inserted unquoted and must read as a number in the filter.
+            var taskType = ruleTable.Columns["ruleId"].DefaultValue.ToString();
             // Single quotes are doubled so the name stays one string literal in the
             // DataTable.Select filter.
             string filterRuleName = (ruleName ?? string.Empty).Replace("'", "''");
             DataSet ruleSetXml = new DataSet();
             ruleSetXml.ReadXml(TORLATIX.ValvaRia.DataValidator.UI.Properties.Settings.Default.Rules);
-            DataRow[] drRuleSet = ruleSetXml.Tables["RuleSet"].Select("description = '" + filterRuleName + "' AND ruleSetId = " + taskType + "");
+            DataRow[] drRuleSet = ruleSetXml.Tables["RuleSet"].Select("ruleSetId = " + taskType + "");
+            int identityRuleSet = 0;
 
             if (drRuleSet.Length > 0)
             {
                 System.Diagnostics.Trace.WriteLine("Rule exists already!");
                 System.Diagnostics.Trace.WriteLine(drRuleSet[0][1].ToString());
 
-                // Columns 1 and 2 of RuleSet are addressed by position. For an existing rule, only
-                // the name and the executable flag are updated; the grid conditions are not
-                // written.
+                // Columns 1 and 2 of RuleSet are addressed by position. For an existing rule, the
+                // name and the executable flag are updated, and its old conditions are removed so
+                // that the grid's conditions are written in their place below.
                 if (drRuleSet[0][1].ToString() != ruleName)
                 {
                     drRuleSet[0][1] = ruleName;
@@ -378,6 +378,20 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 if (drRuleSet[0][2].ToString() != executable.ToString())
                 {
                     drRuleSet[0][2] = executable;
+                }
+
+                identityRuleSet = int.Parse(drRuleSet[0]["ruleSetId"].ToString());
+                foreach (DataRow oldRuleItem in ruleSetXml.Tables["RuleItem"].Select("ruleSetId = " + identityRuleSet + ""))
+                {
+                    foreach (DataRow oldTableCondition in ruleSetXml.Tables["TableConditions"].Select("ruleItemId = " + oldRuleItem["ruleItemId"] + ""))
+                    {
+                        foreach (DataRow oldAttributeCondition in ruleSetXml.Tables["AttributeConditions"].Select("tableAttributeId = " + oldTableCondition["tableAttributeId"] + ""))
+                        {
+                            oldAttributeCondition.Delete();
+                        }
+                        oldTableCondition.Delete();
+                    }
+                    oldRuleItem.Delete();
                 }
             }
             else
@@ -391,55 +405,54 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 // ruleSetId is not set on the new row. It is read back after Add, from the last
                 // row with this description, so the dataset must fill it. int.Parse throws if the
                 // column stays empty.
-                int identityRuleSet = 0;
                 DataRow[] dr1 = ruleSetXml.Tables["RuleSet"].Select("description = '" + filterRuleName + "'");
                 foreach (DataRow r1 in dr1)
                 {
                     identityRuleSet = int.Parse(r1["ruleSetId"].ToString());
                 }
+            }
 
-                // Each grid row adds one RuleItem with one TableConditions row and, under it, one
-                // AttributeConditions row, all taken from that grid row.
-                for (int i = 0; i < ruleTable.Rows.Count; i++)
+            // Each grid row adds one RuleItem with one TableConditions row and, under it, one
+            // AttributeConditions row, all taken from that grid row.
+            for (int i = 0; i < ruleTable.Rows.Count; i++)
+            {
+                DataRow drRuleItem = ruleSetXml.Tables["RuleItem"].NewRow();
+                drRuleItem["ruleItemIndex"] = i;
+                drRuleItem["tableName"] = ruleTable.Rows[i]["tableName"].ToString();
+                drRuleItem["ruleSetId"] = identityRuleSet;
+                ruleSetXml.Tables["RuleItem"].Rows.Add(drRuleItem);
+
+                int identityRuleItem = 0;
+                // The last RuleItem row of this rule set supplies the id that the condition
+                // rows are linked to. The same pattern is used for tableAttributeId below.
+                DataRow[] dr2 = ruleSetXml.Tables["RuleItem"].Select("ruleSetId = " + identityRuleSet + "");
+                foreach (DataRow r2 in dr2)
                 {
-                    DataRow drRuleItem = ruleSetXml.Tables["RuleItem"].NewRow();
-                    drRuleItem["ruleItemIndex"] = i;
-                    drRuleItem["tableName"] = ruleTable.Rows[i]["tableName"].ToString();
-                    drRuleItem["ruleSetId"] = identityRuleSet;
-                    ruleSetXml.Tables["RuleItem"].Rows.Add(drRuleItem);
+                    identityRuleItem = int.Parse(r2["ruleItemId"].ToString());
+                }
 
-                    int identityRuleItem = 0;
-                    // The last RuleItem row of this rule set supplies the id that the condition
-                    // rows are linked to. The same pattern is used for tableAttributeId below.
-                    DataRow[] dr2 = ruleSetXml.Tables["RuleItem"].Select("ruleSetId = " + identityRuleSet + "");
-                    foreach (DataRow r2 in dr2)
+                int j = i;
+                {
+                    DataRow drTableCondition = ruleSetXml.Tables["TableConditions"].NewRow();
+                    drTableCondition["tableAttribute"] = ruleTable.Rows[j]["tableAttribute"].ToString();
+                    drTableCondition["ruleItemId"] = identityRuleItem;
+                    ruleSetXml.Tables["TableConditions"].Rows.Add(drTableCondition);
+
+                    int identityTableAttribute = 0;
+                    DataRow[] dr3 = ruleSetXml.Tables["TableConditions"].Select("ruleItemId = " + identityRuleItem + "");
+                    foreach (DataRow r3 in dr3)
                     {
-                        identityRuleItem = int.Parse(r2["ruleItemId"].ToString());
+                        identityTableAttribute = int.Parse(r3["tableAttributeId"].ToString());
                     }
 
-                    int j = i;
+                    int k = i;
                     {
-                        DataRow drTableCondition = ruleSetXml.Tables["TableConditions"].NewRow();
-                        drTableCondition["tableAttribute"] = ruleTable.Rows[j]["tableAttribute"].ToString();
-                        drTableCondition["ruleItemId"] = identityRuleItem;
-                        ruleSetXml.Tables["TableConditions"].Rows.Add(drTableCondition);
-
-                        int identityTableAttribute = 0;
-                        DataRow[] dr3 = ruleSetXml.Tables["TableConditions"].Select("ruleItemId = " + identityRuleItem + "");
-                        foreach (DataRow r3 in dr3)
-                        {
-                            identityTableAttribute = int.Parse(r3["tableAttributeId"].ToString());
-                        }
-
-                        int k = i;
-                        {
-                            DataRow drConditionTable = ruleSetXml.Tables["AttributeConditions"].NewRow();
-                            drConditionTable["operation"] = ruleTable.Rows[k]["operation"].ToString();
-                            drConditionTable["value"] = ruleTable.Rows[k]["value"].ToString();
-                            drConditionTable["errormessage"] = ruleTable.Rows[k]["errormessage"].ToString();
-                            drConditionTable["tableAttributeId"] = identityTableAttribute;
-                            ruleSetXml.Tables["AttributeConditions"].Rows.Add(drConditionTable);
-                        }
+                        DataRow drConditionTable = ruleSetXml.Tables["AttributeConditions"].NewRow();
+                        drConditionTable["operation"] = ruleTable.Rows[k]["operation"].ToString();
+                        drConditionTable["value"] = ruleTable.Rows[k]["value"].ToString();
+                        drConditionTable["errormessage"] = ruleTable.Rows[k]["errormessage"].ToString();
+                        drConditionTable["tableAttributeId"] = identityTableAttribute;
+                        ruleSetXml.Tables["AttributeConditions"].Rows.Add(drConditionTable);
                     }
                 }
             }

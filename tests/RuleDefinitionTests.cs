@@ -74,6 +74,12 @@ namespace DataValidator.UI.Tests
 
             Tree.SelectedNode = Category(1);
             Assert.False(TestData.Field<UltraGrid>(form, "ugvUserRule").Visible);
+
+            // A translated category is still a category.
+            Tree.SelectedNode = Category(2).Nodes[0];
+            Category(2).Text = "Uniqueness";
+            Tree.SelectedNode = Category(2);
+            Assert.False(TestData.Field<UltraGrid>(form, "ugvUserRule").Visible);
         }
 
         [Fact]
@@ -85,6 +91,23 @@ namespace DataValidator.UI.Tests
             Assert.Same(Category(1).Nodes[1], Tree.SelectedNode);
             Assert.Equal("R1200002", TestData.Field<Label>(form, "lblRule_Id").Text);
             Assert.Empty(Conditions.Rows);
+
+            // The root takes no rule, and a category is found by its translated text too.
+            Tree.Nodes[0].Text = "Immutable";
+            Category(2).Text = "Uniqueness";
+            Tree.SelectedNode = Tree.Nodes[0];
+            TestData.Field<Button>(form, "btnAddRule").PerformClick();
+            Tree.SelectedNode = Category(2);
+            TestData.Field<Button>(form, "btnAddRule").PerformClick();
+            Assert.Single(Category(0).Nodes);
+            Assert.Equal("R1300002: R99", Category(2).Nodes[1].Text);
+
+            // A category without rules starts at its first id.
+            Tree.SelectedNode = Category(0).Nodes[0];
+            TestData.Field<Button>(form, "btnDeleteRule").PerformClick();
+            Tree.SelectedNode = Category(0);
+            TestData.Field<Button>(form, "btnAddRule").PerformClick();
+            Assert.Equal("R1100001: R99", Category(0).Nodes.Cast<TreeNode>().Single().Text);
         }
 
         [Fact]
@@ -109,11 +132,25 @@ namespace DataValidator.UI.Tests
             var conditions = attributes.SelectMany(row => rules.Tables["AttributeConditions"].Select("tableAttributeId = " + row["tableAttributeId"]));
             Assert.Equal(new[] { "Length too long.", "Code missing." }, conditions.Select(row => row["errormessage"]));
 
+            // An existing rule keeps its id and takes the new name, flag and conditions.
             Tree.SelectedNode = Category(1).Nodes[0];
             TestData.Field<CheckBox>(form, "chbExecute").Checked = true;
+            TestData.Field<TextBox>(form, "txtRuleName").Text = "Feature length is set";
+            Conditions.Rows.Add(null, "Feature", "Code", "<>", "", "Code missing.");
             TestData.Field<Button>(form, "btnSave").PerformClick();
-            Assert.Equal(true, RulesFile().Tables["RuleSet"].Select("ruleId = 'R1200001'").Single()["task"]);
+            var saved = RulesFile().Tables["RuleSet"].Select("ruleId = 'R1200001'").Single();
+            Assert.Equal(true, saved["task"]);
+            Assert.Equal("Feature length is set", saved["description"]);
+            Assert.Equal("R1200001: Feature length is set", Category(1).Nodes[0].Text);
             Assert.Equal(2, Category(1).Nodes[0].ImageIndex);
+            Tree.SelectedNode = Category(1).Nodes[0];
+            Assert.Equal(new[] { "Length", "Code" }, Conditions.Rows.Cast<DataRow>().Select(row => row["tableAttribute"]));
+
+            // A new rule without conditions is saved too.
+            Tree.SelectedNode = Category(0);
+            TestData.Field<Button>(form, "btnAddRule").PerformClick();
+            TestData.Field<Button>(form, "btnSave").PerformClick();
+            Assert.Single(RulesFile().Tables["RuleSet"].Select("ruleId = 'R1100002'"));
         }
 
         [Fact]
