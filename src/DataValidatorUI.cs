@@ -9,7 +9,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
     using System.Diagnostics;
     using System.IO;
     using System.Reflection;
-    using System.Runtime.CompilerServices;
     using System.Text;
     using System.Threading.Tasks;
     using System.Windows.Forms;
@@ -128,9 +127,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         {
             // The parameter entries are exchanged as XML text. Setting the property replaces the
             // whole entry list.
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get { return XmlTools.ToXml(m_parameterValues.Entry); }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set { m_parameterValues.Entry = XmlTools.ToObject<List<RMParameterEntry>>(value); }
         }
 
@@ -141,7 +138,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         /// <summary>
         /// Initializes a new instance of the DataValidatorUI class.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataValidatorUI()
         {
             m_errorLogger = new ErrorLogger();
@@ -174,7 +170,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         /// </summary>
         ///
         /// <param name="projectName"> Name of the project. </param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public DataValidatorUI(string projectName)
         {
             m_errorLogger = new ErrorLogger();
@@ -230,7 +225,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
 
     #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetDatabaseProperties(string projectName, ErrorLogger errorLogger)
         {
             var createDb = new DataExchange.Database.CreateDatabase();
@@ -295,7 +289,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetToolBarEnable()
         {
             // Tools[1] and Tools[2] are SaveExportFile and SaveDataFile in the order they were
@@ -309,7 +302,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             this.utmDvToolbar.Ribbon.Tabs[0].Groups[2].Tools[0].SharedProps.Enabled = false;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void GetProperties()
         {
             // The dock layout file sits in the current working directory. It is the same file that
@@ -321,7 +313,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void GetConfigInfos()
         {
             m_cInfo = new ConfigInfo();
@@ -340,7 +331,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 this.m_fileName.ValvaRiaVersion = outVersion;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void StartSlash()
         {
             Application.Run(new SplashScreen());
@@ -349,7 +339,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         /// <summary>
         /// Add the given XmlNode to TreeView.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddNode(XmlNode inXmlNode, TreeNode inTreeNode)
         {
             var xNodeCount = 0;
@@ -373,7 +362,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CompareDataAgainstSchema(FileName fileName)
         {
             var validationMessage = new ValidateMessage();
@@ -407,14 +395,12 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         /// <summary>
         /// Deletes the files from temporary folder.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DeleteFilesFromTemp()
         {
             var readerWriter = new ReadWrite(m_cInfo, m_errorLogger);
             readerWriter.DeleteTemporaryFiles(m_cInfo);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void excelToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
@@ -429,7 +415,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void excelToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             try
@@ -443,13 +428,11 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ExitDataValidation();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExitDataValidation()
         {
             // The dock layout is saved before closing so GetProperties can restore it at the next
@@ -460,7 +443,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             this.Close();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private int FindMyText(string txtToSearch, int searchStart, int searchEnd, int indexOfSearchText)
         {
             // A search that starts after a previous hit first undoes the last change in the text
@@ -486,7 +468,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
             return retVal;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void GetXmlForTreeView(string fileName)
         {
             try
@@ -519,7 +500,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadControlCodes()
         {
             // Without the rules file, m_opCodeSet stays null and the structure validation receives
@@ -559,13 +539,11 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenNewFileToValidate();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenNewFileToValidate()
         {
             m_openFile = true;
@@ -659,7 +637,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void pDFToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
@@ -675,7 +652,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void pDFToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             try
@@ -691,7 +667,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void replicateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Re-running the schema check uses a new temp copy of the edited text, written in the
@@ -713,7 +688,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rtbData_TextChanged(object sender, EventArgs e)
         {
             // Setting the text right after opening a file raises TextChanged once. That first
@@ -729,26 +703,22 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ruleDefinitionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenRuleDefinition();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenRuleDefinition()
         {
             Forms.RuleDefinition fw_RuleDefinition = new Forms.RuleDefinition();
             fw_RuleDefinition.Show();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SaveDataToNewFile();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveDataToNewFile()
         {
             SaveFileDialog saveDataToFile = new SaveFileDialog();
@@ -759,13 +729,11 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void saveToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             SaveDataFile();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveDataFile()
         {
             if (m_dataChanged)
@@ -797,13 +765,11 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
             ValidateValvaRiaFormatData();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ValidateValvaRiaFormatData()
         {
             m_sw = new Stopwatch();
@@ -841,7 +807,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             m_sw.Stop();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
             // Treats every tree row as 16 pixels high and maps it to a text line one further on; a
@@ -858,7 +823,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             rtbData.Select(start, length);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ugvSchemaErrorList_AfterSelectChange(object sender, AfterSelectChangeEventArgs e)
         {
             try
@@ -894,13 +858,11 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 Debug.WriteLine(exc.Message);
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ugvSchemaErrorList_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
             this.ugvSchemaErrorList.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ugvStructureValidator_AfterSelectChange(object sender, AfterSelectChangeEventArgs e)
         {
             this.ugvStructureValidator.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
@@ -966,19 +928,16 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ugvStructureValidator_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
             this.ugvStructureValidator.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void userDefinedRulesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RunUserDefinedRules();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunUserDefinedRules()
         {
             var fileName = Properties.Settings.Default.Rules;
@@ -1002,13 +961,11 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             this.ugvStructureValidator.DataSource = uDdl.UserValidation(dsSource, m_structureErrorsDt, dsRules);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void runMetaRulesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RunMetaRules();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunMetaRules()
         {
             if (m_structureErrorsDt == null)
@@ -1036,7 +993,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             m_sw.Stop();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReloadDataFromDatabase()
         {
             m_fileName.TmpDataFilename = string.Empty;
@@ -1046,7 +1002,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 ValidateValvaRiaFormatData();
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void utmDvToolbar_ToolClick(object sender, ToolClickEventArgs e)
         {
             Trace.WriteLine(e.Tool.Key.ToString());
@@ -1086,13 +1041,11 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void validationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ValidateValvaRiaFormatData();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void StartLogging(int type)
         {
             string strFullName = string.Empty;
@@ -1126,7 +1079,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsFileLocked(string fileName)
         {
             var fileExistis = new FileInfo(fileName);
