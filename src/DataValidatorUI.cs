@@ -53,9 +53,9 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         private string m_moduleLogFile;
 
         /// <summary>
-        /// Information describing the c.
+        /// The data exchange configuration.
         /// </summary>
-        private ConfigInfo m_cInfo;
+        private ConfigInfo m_configInfo;
 
         /// <summary>
         /// Name of the file.
@@ -144,11 +144,9 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             m_tmpFileList = new ArrayList();
             m_parameterValues = new RMParameter();
 
-            components = null;
-
             // The splash screen runs its own message loop on a separate thread. It is shown for
             // about 500 ms and then aborted before the form's controls are built.
-            System.Threading.Thread t = new System.Threading.Thread(StartSlash);
+            System.Threading.Thread t = new System.Threading.Thread(StartSplash);
             t.Start();
 
             System.Threading.Thread.Sleep(500);
@@ -161,7 +159,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             LoadControlCodes();
             // A plain start validates files, so the structure grid jumps into the text box rather
             // than sending Guid messages.
-            m_cInfo.DatabaseValidation = false;
+            m_configInfo.DatabaseValidation = false;
             StartLogging(0);
         }
 
@@ -176,9 +174,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             m_tmpFileList = new ArrayList();
             m_parameterValues = new RMParameter();
 
-            components = null;
-
-            System.Threading.Thread t = new System.Threading.Thread(StartSlash);
+            System.Threading.Thread t = new System.Threading.Thread(StartSplash);
             t.Start();
 
             System.Threading.Thread.Sleep(500);
@@ -196,13 +192,13 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             // are read, because both use m_fileName.
             m_fileName.DatabaseName = projectName;
             DataExchange.config.LoadApplicationValues applicationValues = new DataExchange.config.LoadApplicationValues();
-            applicationValues.LoadApplicationSettings(m_cInfo, m_dbConnectionProperties);
+            applicationValues.LoadApplicationSettings(m_configInfo, m_dbConnectionProperties);
             SetDatabaseProperties(projectName, m_errorLogger);
             // Database mode changes how a selected structure error is located; see
             // ugvStructureValidator_AfterSelectChange.
-            m_cInfo.DatabaseValidation = true;
+            m_configInfo.DatabaseValidation = true;
             DataExchange.Database.ReadDataFromDatabase loadData = new DataExchange.Database.ReadDataFromDatabase();
-            loadData.ReadForValidation(m_fileName, m_cInfo, m_dbConnectionProperties, m_errorLogger);
+            loadData.ReadForValidation(m_fileName, m_configInfo, m_dbConnectionProperties, m_errorLogger);
 
             // The rule runs need the data read from the database. If nothing was read, the grids
             // stay empty and only the start notice is shown.
@@ -228,7 +224,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         private void SetDatabaseProperties(string projectName, ErrorLogger errorLogger)
         {
             var createDb = new DataExchange.Database.CreateDatabase();
-            createDb.ReadAllProjectDatabase(m_cInfo, m_fileName, null);
+            createDb.ReadAllProjectDatabase(m_configInfo, m_fileName, null);
 
             string existingMetadata = string.Empty;
             string wcuserKey = string.Empty;
@@ -240,8 +236,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             string authentication = string.Empty;
 
             // Check registered databases.
-            DataTable dataTable;
-            dataTable = m_fileName.ExistingDatabases;
+            DataTable dataTable = m_fileName.ExistingDatabases;
 
             // The project is looked up by type only when no current project is known yet.
             if (string.IsNullOrEmpty(m_fileName.CurrentProject))
@@ -315,13 +310,13 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
 
         private void GetConfigInfos()
         {
-            m_cInfo = new ConfigInfo();
-            m_cInfo.ConfigPath = Properties.Settings.Default.DataExchangePath;
-            m_cInfo.ConfigFile = Properties.Settings.Default.DataValidatorConfig;
+            m_configInfo = new ConfigInfo();
+            m_configInfo.ConfigPath = Properties.Settings.Default.DataExchangePath;
+            m_configInfo.ConfigFile = Properties.Settings.Default.DataValidatorConfig;
 
             m_dbConnectionProperties = new DbConnectionProperties();
             DataExchange.config.LoadConfigFile loadConfig = new DataExchange.config.LoadConfigFile();
-            loadConfig.LoadFromDataExchangeConfigFile(m_cInfo);
+            loadConfig.LoadFromDataExchangeConfigFile(m_configInfo);
 
             this.m_fileName = new FileName();
             Version outVersion;
@@ -331,7 +326,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 this.m_fileName.ValvaRiaVersion = outVersion;
         }
 
-        public void StartSlash()
+        public void StartSplash()
         {
             Application.Run(new SplashScreen());
         }
@@ -368,9 +363,9 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             var errorList = new ErrorList();
             m_validationErrorsDt = errorList.CreateErrorList();
 
-            SchemaDataValidationLogic mypub = new SchemaDataValidationLogic(m_validationErrorsDt);
+            SchemaDataValidationLogic schemaValidationLogic = new SchemaDataValidationLogic(m_validationErrorsDt);
 
-            var transform = new Transformation(m_cInfo);
+            var transform = new Transformation(m_configInfo);
             var validate = new Validation();
             validate.Compare(m_fileName, validationMessage, true);
 
@@ -386,7 +381,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             // as blank.
             if (m_validationErrorsDt.Rows.Count == 0)
             {
-                m_validationErrorsDt.Rows.Add(null, "Data", null, null, string.Format("No schema errors."));
+                m_validationErrorsDt.Rows.Add(null, "Data", null, null, "No schema errors.");
             }
             this.ugvSchemaErrorList.DataSource = m_validationErrorsDt;
             m_errorLogger.Flush();
@@ -397,8 +392,8 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         /// </summary>
         private void DeleteFilesFromTemp()
         {
-            var readerWriter = new ReadWrite(m_cInfo, m_errorLogger);
-            readerWriter.DeleteTemporaryFiles(m_cInfo);
+            var readerWriter = new ReadWrite(m_configInfo, m_errorLogger);
+            readerWriter.DeleteTemporaryFiles(m_configInfo);
         }
 
         private void excelToolStripMenuItem_Click(object sender, EventArgs e)
@@ -451,7 +446,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             {
                 rtbData.Undo();
             }
-            var retVal = -1; // Zero based charachter index of text found or -1 if not found.
+            var retVal = -1; // Zero based character index of text found or -1 if not found.
 
             if (searchStart >= 0 && indexOfSearchText >= 0)
             {
@@ -480,9 +475,8 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 trvDataStructure.Nodes.Clear();
                 // Add the root node to TreeView.
                 trvDataStructure.Nodes.Add(new TreeNode(xDoc.DocumentElement.Name));
-                TreeNode tNode = new TreeNode();
-                tNode = trvDataStructure.Nodes[0];
-                // Add othe nodes to TreeView, inluding attribute nodes, text nodes, CData, Comments etc.
+                TreeNode tNode = trvDataStructure.Nodes[0];
+                // Add other nodes to TreeView, including attribute nodes, text nodes, CData, Comments etc.
                 AddNode(xDoc.DocumentElement, tNode);
                 // Let all the node of TreeView expanded.
                 trvDataStructure.ExpandAll();
@@ -514,8 +508,8 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 m_dataTableRules = new DataTable("rules");
 
                 DataRow drDataRow_ReferenceData;
-                string[] strArray = new string[] { "rule", "description", "path", "codes" };
-                foreach (var item in strArray)
+                string[] columnNames = new string[] { "rule", "description", "path", "codes" };
+                foreach (var item in columnNames)
                 {
                     m_dataTableRules.Columns.Add(item);
                 }
@@ -526,7 +520,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 {
                     drDataRow_ReferenceData = m_dataTableRules.NewRow();
 
-                    foreach (var item in strArray)
+                    foreach (var item in columnNames)
                     {
                         // Every rule element must have rule, description, path and codes children.
                         // A missing one makes SelectSingleNode return null and the load fails.
@@ -547,12 +541,12 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         private void OpenNewFileToValidate()
         {
             m_openFile = true;
-            m_cInfo.DatabaseValidation = false;
+            m_configInfo.DatabaseValidation = false;
             // Each open starts from a new FileName, so values from a previous file or project do
             // not carry over.
             m_fileName = new FileName();
 
-            var readerWriter = new ReadWrite(m_cInfo, m_errorLogger);
+            var readerWriter = new ReadWrite(m_configInfo, m_errorLogger);
             OpenFileDialog openValvaRiaFile = new OpenFileDialog();
             openValvaRiaFile.Filter = @"ValvaRia XML-Dateien|*.xml|Alle Dateien|*.*";
             if (openValvaRiaFile.ShowDialog() == DialogResult.OK)
@@ -603,7 +597,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                     }
 
                     var additional = new AdditionalInformation();
-                    additional.GetFileInformation(m_fileName, m_cInfo, m_errorLogger);
+                    additional.GetFileInformation(m_fileName, m_configInfo, m_errorLogger);
 
                     // A missing schema only skips the temp copy of the schema. The compare below
                     // still runs whenever a schema name is set.
@@ -673,7 +667,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             // code page it was read in. The file loaded at open is left untouched.
             if (m_dataChanged)
             {
-                var readerWriter = new ReadWrite(m_cInfo, m_errorLogger);
+                var readerWriter = new ReadWrite(m_configInfo, m_errorLogger);
 
                 var tmpFileName = readerWriter.CreateTemporaryFile(m_fileName.ImportFileExtension);
                 Trace.WriteLine(tmpFileName);
@@ -696,7 +690,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             {
                 m_openFile = false;
             }
-            else if (!m_openFile)
+            else
             {
                 m_dataChanged = true;
                 Trace.WriteLine("Text has been changed.");
@@ -710,8 +704,8 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
 
         private void OpenRuleDefinition()
         {
-            Forms.RuleDefinition fw_RuleDefinition = new Forms.RuleDefinition();
-            fw_RuleDefinition.Show();
+            Forms.RuleDefinition ruleDefinition = new Forms.RuleDefinition();
+            ruleDefinition.Show();
         }
 
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -738,7 +732,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         {
             if (m_dataChanged)
             {
-                var readerWriter = new ReadWrite(m_cInfo, m_errorLogger);
+                var readerWriter = new ReadWrite(m_configInfo, m_errorLogger);
                 var tmpFileName = readerWriter.CreateTemporaryFile(m_fileName.ImportFileExtension);
                 Trace.WriteLine(tmpFileName);
 
@@ -772,9 +766,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
 
         private void ValidateValvaRiaFormatData()
         {
-            m_sw = new Stopwatch();
-            m_sw.Start();
-
             var errorList = new ErrorList();
             m_structureErrorsDt = errorList.CreateStructureErrorList();
 
@@ -790,13 +781,13 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             else
                 dsSource = m_fileName.ExportDataSet;
 
-            var sDdl = new StructuralDataValidationLogic(m_cInfo);
+            var structuralLogic = new StructuralDataValidationLogic(m_configInfo);
 
             m_sw = new Stopwatch();
             m_sw.Start();
             Debug.WriteLine("StartDataValidation");
 
-            this.ugvStructureValidator.DataSource = sDdl.StructureDataRulesToDo(dsSource, m_structureErrorsDt, dsRules,
+            this.ugvStructureValidator.DataSource = structuralLogic.StructureDataRulesToDo(dsSource, m_structureErrorsDt, dsRules,
                 m_opCodeSet);
             // The ErrorID column is kept for locating the error in database mode but hidden from
             // the user.
@@ -842,15 +833,15 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 // selected, the last one in the loop wins. Column 2 must parse as an int line
                 // number; a parse or range failure is only written to the debug output. The
                 // error's line counts from 1, the text box's lines from 0.
-                var test1 = this.ugvSchemaErrorList.Rows[pos];
-                var test2 = this.ugvSchemaErrorList.DisplayLayout.Bands[0].Columns[2];
-                var test3 = int.Parse(test1.GetCellText(test2)) - 1;
+                var selectedRow = this.ugvSchemaErrorList.Rows[pos];
+                var lineColumn = this.ugvSchemaErrorList.DisplayLayout.Bands[0].Columns[2];
+                var line = int.Parse(selectedRow.GetCellText(lineColumn)) - 1;
 
                 rtbData.Focus();
-                rtbData.SelectionStart = test3;
+                rtbData.SelectionStart = line;
                 rtbData.ScrollToCaret();
-                int start = rtbData.GetFirstCharIndexFromLine(test3);
-                int length = rtbData.Lines[test3].Length;
+                int start = rtbData.GetFirstCharIndexFromLine(line);
+                int length = rtbData.Lines[line].Length;
                 rtbData.Select(start, length);
             }
             catch (Exception exc)
@@ -868,7 +859,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             this.ugvStructureValidator.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
             // File mode finds the error in the text box, while database mode sends a message,
             // because in database mode the text box holds only a start notice.
-            if (!m_cInfo.DatabaseValidation)
+            if (!m_configInfo.DatabaseValidation)
             {
                 var pos = 0;
                 if (this.ugvStructureValidator.Selected.Rows.Count > 0)
@@ -877,10 +868,10 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
 
                 var rowValue = this.ugvStructureValidator.Rows[pos];
                 var columnValue = this.ugvStructureValidator.DisplayLayout.Bands[0].Columns[2];
-                var textPos = rowValue.GetCellText(columnValue).ToString();
+                var textPos = rowValue.GetCellText(columnValue);
                 var textSelIndex = 0; // Keeps track of how long the next search will search through the text.
-                var test2 = 0;
-                var test3 = 0;
+                var foundIndex = 0;
+                var indexOfSearchText = 0;
                 string nodeType = string.Empty;
 
                 rtbData.Focus();
@@ -900,15 +891,15 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 // has to match. The selection length is still taken from the untrimmed text.
                 var searchText = "                 <" + nodeType + ">\r\n" + textPos + "." + nodeType + ">\r\n";
                 if (searchText.Length > 0)
-                    test2 = FindMyText(searchText.Trim(), textSelIndex, rtbData.Text.Length, test3);
-                if (!(test2 < 0))
+                    foundIndex = FindMyText(searchText.Trim(), textSelIndex, rtbData.Text.Length, indexOfSearchText);
+                if (!(foundIndex < 0))
                 {
                     var length = searchText.Length;
-                    rtbData.Select(test2, length);
-                    textSelIndex = test2 + length;
+                    rtbData.Select(foundIndex, length);
+                    textSelIndex = foundIndex + length;
                 }
             }
-            else if (m_cInfo.DatabaseValidation)
+            else
             {
                 var pos = 0;
                 if (this.ugvStructureValidator.Selected.Rows.Count > 0)
@@ -920,7 +911,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 
                 // In database mode the hidden ErrorID column must hold a Guid string. It is sent
                 // to other listeners as a SelectCell message instead of searching the text box.
-                var guidValue = new Guid(rowValue.GetCellText(columnValue).ToString());
+                var guidValue = new Guid(rowValue.GetCellText(columnValue));
 
                 Trace.WriteLine("Searching Data for attribute value.");
 
@@ -952,13 +943,12 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 m_structureErrorsDt = errorList.CreateStructureErrorList();
             }
 
-            System.Data.DataSet dsSource = new System.Data.DataSet();
             // These rules always read ExportDataSet and never the temp file.
-            dsSource = m_fileName.ExportDataSet;
+            System.Data.DataSet dsSource = m_fileName.ExportDataSet;
 
-            var uDdl = new UserDefinedValidationLogic();
+            var userDefinedLogic = new UserDefinedValidationLogic();
 
-            this.ugvStructureValidator.DataSource = uDdl.UserValidation(dsSource, m_structureErrorsDt, dsRules);
+            this.ugvStructureValidator.DataSource = userDefinedLogic.UserValidation(dsSource, m_structureErrorsDt, dsRules);
         }
 
         private void runMetaRulesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -978,16 +968,15 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             System.Data.DataSet dsRules = new System.Data.DataSet();
             dsRules.ReadXml(fileName);
 
-            System.Data.DataSet dsSource = new System.Data.DataSet();
-            dsSource = m_fileName.ExportDataSet;
+            System.Data.DataSet dsSource = m_fileName.ExportDataSet;
 
-            var nDdl = new NormDataValidationLogic();
+            var normLogic = new NormDataValidationLogic();
 
             m_sw = new Stopwatch();
             m_sw.Start();
             Debug.WriteLine("StartDataValidation");
 
-            this.ugvStructureValidator.DataSource = nDdl.NormDataRulesToDo(dsSource, m_structureErrorsDt, dsRules);
+            this.ugvStructureValidator.DataSource = normLogic.NormDataRulesToDo(dsSource, m_structureErrorsDt, dsRules);
 
             Debug.WriteLine("Finish Rule: " + this.m_sw.Elapsed + @" ---------------------------------");
             m_sw.Stop();
@@ -996,7 +985,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         private void ReloadDataFromDatabase()
         {
             m_fileName.TmpDataFilename = string.Empty;
-            new DataExchange.Database.ReadDataFromDatabase().ReadForValidation(m_fileName, m_cInfo, m_dbConnectionProperties, m_errorLogger);
+            new DataExchange.Database.ReadDataFromDatabase().ReadForValidation(m_fileName, m_configInfo, m_dbConnectionProperties, m_errorLogger);
             if (!string.IsNullOrEmpty(m_fileName.TmpDataFilename))
             {
                 ValidateValvaRiaFormatData();
@@ -1004,7 +993,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         }
         private void utmDvToolbar_ToolClick(object sender, ToolClickEventArgs e)
         {
-            Trace.WriteLine(e.Tool.Key.ToString());
+            Trace.WriteLine(e.Tool.Key);
 
             switch (e.Tool.Key)
             {
@@ -1050,7 +1039,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         {
             string strFullName = string.Empty;
             string strModuleLogPath = Path.Combine(V9DataStructure.RootFolder, @"Data Validation\");
-            Type classZero = typeof(DataValidatorUI);
+            Type formType = typeof(DataValidatorUI);
             var version = Assembly.GetExecutingAssembly().GetName().Version;
             switch (type)
             {
@@ -1075,13 +1064,13 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             {
                 m_errorLogger.WriteContentInfo();
                 m_errorLogger.WriteProgramInfo(null);
-                m_errorLogger.WriteProcessInfo(classZero.Namespace, classZero.Module.ToString(), version.ToString(), "Start data import", null);
+                m_errorLogger.WriteProcessInfo(formType.Namespace, formType.Module.ToString(), version.ToString(), "Start data import", null);
             }
         }
 
         public static bool IsFileLocked(string fileName)
         {
-            var fileExistis = new FileInfo(fileName);
+            var fileInfo = new FileInfo(fileName);
 
             FileStream stream = null;
             try
@@ -1089,7 +1078,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 // FileShare.None needs exclusive access, so any other open handle makes the open
                 // fail. A missing file also raises an IOException and is therefore reported as
                 // locked.
-                stream = fileExistis.Open(FileMode.Open, FileAccess.Read, FileShare.None);
+                stream = fileInfo.Open(FileMode.Open, FileAccess.Read, FileShare.None);
             }
             catch (IOException)
             {
