@@ -132,7 +132,7 @@ namespace DataValidator.UI.Tests
         {
             var task = new TORLATIX.ValvaRia.DataValidator.Model.Task();
             var table = new RuleTable().CreateTableWithRuleValues("R1300001: Feature name is unique", task, Rules());
-            Assert.True(task.Bool);
+            Assert.True(task.Executable);
             Assert.Equal(new[] { "ruleId", "tableName", "tableAttribute", "operation", "value", "errormessage", "ruleItemId", "tableAttributeId" },
                 table.Columns.Cast<DataColumn>().Select(column => column.ColumnName));
             var row = Assert.Single(table.Rows.Cast<DataRow>());
@@ -140,7 +140,7 @@ namespace DataValidator.UI.Tests
             Assert.Equal(3, table.NewRow()["ruleId"]);
 
             table = new RuleTable().CreateTableWithRuleValues("R1100009: R99", task, Rules());
-            Assert.False(task.Bool);
+            Assert.False(task.Executable);
             Assert.Empty(table.Rows);
             Assert.Equal(0, table.NewRow()["ruleId"]);
         }

@@ -18,11 +18,11 @@ namespace TORLATIX.ValvaRia.DataValidator.Logic
         {
             string ruleId = ruleName.Split(':')[0].Trim();
             int ruleSetId = 0;
-            task.Bool = false;
+            task.Executable = false;
             foreach (DataRow ruleSet in rules.Tables["RuleSet"].Select("ruleId = '" + ruleId.Replace("'", "''") + "'"))
             {
                 ruleSetId = (int)ruleSet["ruleSetId"];
-                task.Bool = ruleSet["task"] is bool && (bool)ruleSet["task"];
+                task.Executable = ruleSet["task"] is bool && (bool)ruleSet["task"];
             }
 
             DataTable ruleTable = new DataTable("RuleValues");

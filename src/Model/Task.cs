@@ -8,6 +8,6 @@ namespace TORLATIX.ValvaRia.DataValidator.Model
         /// <summary>
         /// Gets or sets a value indicating whether the rule is executed by the user rules.
         /// </summary>
-        public bool Bool { get; set; }
+        public bool Executable { get; set; }
     }
 }
