@@ -13,7 +13,6 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
 
         public RuleDefinition()
         {
-            this.components = null;
             this.InitializeComponent();
             // The tree is filled after InitializeComponent because trvRules is created there.
             var mappingList = this.LoadTreeView();
@@ -167,21 +166,18 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                     // nested as in the XML.
                     if (xNode.Name != "#text")
                     {
-                        inTreeNode.Nodes.Add(new TreeNode((xNode.Name)));
+                        inTreeNode.Nodes.Add(new TreeNode(xNode.Name));
                         tNode = inTreeNode.Nodes[inTreeNode.Nodes.Count - 1];
                         AddNode(xNode, tNode);
                     }
                 }
-            }
-            else
-            {
             }
         }
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
             TORLATIX.ValvaRia.DataValidator.Model.Task task = new Model.Task();
-            string ruleName = trvRules.SelectedNode.FullPath.ToString();
+            string ruleName = trvRules.SelectedNode.FullPath;
             // TreeView joins path segments with '\' by default, so the last segment is the
             // selected node's own text.
             ruleName = ruleName.Substring(ruleName.LastIndexOf('\\') + 1);
@@ -216,7 +212,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 txtRuleName.Text = ruleName.Substring(10, ruleName.Length - 10);
                 lblRule_Id.Text = ruleName.Substring(0, 8);
 
-                chbExecute.Checked = task.Bool;
+                chbExecute.Checked = task.Executable;
             }
         }
 
@@ -232,7 +228,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
             string ruleNo = string.Empty;
 
             // A node must be selected; SelectedNode is null otherwise.
-            nodePath = trvRules.SelectedNode.FullPath.ToString();
+            nodePath = trvRules.SelectedNode.FullPath;
 
             DataSet dataSetRules = new DataSet();
             dataSetRules.ReadXml(TORLATIX.ValvaRia.DataValidator.UI.Properties.Settings.Default.Rules);
@@ -323,7 +319,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 if (trvRules.Nodes[0].Nodes.ContainsKey(newNodeName))
                 {
                     count++;
-                    newNodeName = nodeText + " (" + count + ")"; ;
+                    newNodeName = nodeText + " (" + count + ")";
                 }
                 else
                 {
@@ -341,8 +337,7 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
 
         private void btnSaveRule_Click(object sender, EventArgs e)
         {
-            DataTable dataTable = new DataTable();
-            dataTable = (DataTable)ugvUserRule.DataSource;
+            DataTable dataTable = (DataTable)ugvUserRule.DataSource;
 
             AddingRuleToXml(txtRuleName.Text, chbExecute.Checked, dataTable);
         }
@@ -354,13 +349,13 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
         {
             // The ruleId column's default is the rule's ruleSetId, 0 for a new rule, also when the
             // grid has no rows. It is inserted unquoted and must read as a number in the filter.
-            var taskType = ruleTable.Columns["ruleId"].DefaultValue.ToString();
+            var ruleSetId = ruleTable.Columns["ruleId"].DefaultValue.ToString();
             // Single quotes are doubled so the name stays one string literal in the
             // DataTable.Select filter.
             string filterRuleName = (ruleName ?? string.Empty).Replace("'", "''");
             DataSet ruleSetXml = new DataSet();
             ruleSetXml.ReadXml(TORLATIX.ValvaRia.DataValidator.UI.Properties.Settings.Default.Rules);
-            DataRow[] drRuleSet = ruleSetXml.Tables["RuleSet"].Select("ruleSetId = " + taskType + "");
+            DataRow[] drRuleSet = ruleSetXml.Tables["RuleSet"].Select("ruleSetId = " + ruleSetId + "");
             int identityRuleSet = 0;
 
             if (drRuleSet.Length > 0)
@@ -405,10 +400,10 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 // ruleSetId is not set on the new row. It is read back after Add, from the last
                 // row with this description, so the dataset must fill it. int.Parse throws if the
                 // column stays empty.
-                DataRow[] dr1 = ruleSetXml.Tables["RuleSet"].Select("description = '" + filterRuleName + "'");
-                foreach (DataRow r1 in dr1)
+                DataRow[] addedRuleSets = ruleSetXml.Tables["RuleSet"].Select("description = '" + filterRuleName + "'");
+                foreach (DataRow addedRuleSet in addedRuleSets)
                 {
-                    identityRuleSet = int.Parse(r1["ruleSetId"].ToString());
+                    identityRuleSet = int.Parse(addedRuleSet["ruleSetId"].ToString());
                 }
             }
 
@@ -425,36 +420,30 @@ namespace TORLATIX.ValvaRia.DataValidator.UI.Forms
                 int identityRuleItem = 0;
                 // The last RuleItem row of this rule set supplies the id that the condition
                 // rows are linked to. The same pattern is used for tableAttributeId below.
-                DataRow[] dr2 = ruleSetXml.Tables["RuleItem"].Select("ruleSetId = " + identityRuleSet + "");
-                foreach (DataRow r2 in dr2)
+                DataRow[] ruleItems = ruleSetXml.Tables["RuleItem"].Select("ruleSetId = " + identityRuleSet + "");
+                foreach (DataRow ruleItem in ruleItems)
                 {
-                    identityRuleItem = int.Parse(r2["ruleItemId"].ToString());
+                    identityRuleItem = int.Parse(ruleItem["ruleItemId"].ToString());
                 }
 
-                int j = i;
+                DataRow drTableCondition = ruleSetXml.Tables["TableConditions"].NewRow();
+                drTableCondition["tableAttribute"] = ruleTable.Rows[i]["tableAttribute"].ToString();
+                drTableCondition["ruleItemId"] = identityRuleItem;
+                ruleSetXml.Tables["TableConditions"].Rows.Add(drTableCondition);
+
+                int identityTableAttribute = 0;
+                DataRow[] tableConditions = ruleSetXml.Tables["TableConditions"].Select("ruleItemId = " + identityRuleItem + "");
+                foreach (DataRow tableCondition in tableConditions)
                 {
-                    DataRow drTableCondition = ruleSetXml.Tables["TableConditions"].NewRow();
-                    drTableCondition["tableAttribute"] = ruleTable.Rows[j]["tableAttribute"].ToString();
-                    drTableCondition["ruleItemId"] = identityRuleItem;
-                    ruleSetXml.Tables["TableConditions"].Rows.Add(drTableCondition);
-
-                    int identityTableAttribute = 0;
-                    DataRow[] dr3 = ruleSetXml.Tables["TableConditions"].Select("ruleItemId = " + identityRuleItem + "");
-                    foreach (DataRow r3 in dr3)
-                    {
-                        identityTableAttribute = int.Parse(r3["tableAttributeId"].ToString());
-                    }
-
-                    int k = i;
-                    {
-                        DataRow drConditionTable = ruleSetXml.Tables["AttributeConditions"].NewRow();
-                        drConditionTable["operation"] = ruleTable.Rows[k]["operation"].ToString();
-                        drConditionTable["value"] = ruleTable.Rows[k]["value"].ToString();
-                        drConditionTable["errormessage"] = ruleTable.Rows[k]["errormessage"].ToString();
-                        drConditionTable["tableAttributeId"] = identityTableAttribute;
-                        ruleSetXml.Tables["AttributeConditions"].Rows.Add(drConditionTable);
-                    }
+                    identityTableAttribute = int.Parse(tableCondition["tableAttributeId"].ToString());
                 }
+
+                DataRow drConditionTable = ruleSetXml.Tables["AttributeConditions"].NewRow();
+                drConditionTable["operation"] = ruleTable.Rows[i]["operation"].ToString();
+                drConditionTable["value"] = ruleTable.Rows[i]["value"].ToString();
+                drConditionTable["errormessage"] = ruleTable.Rows[i]["errormessage"].ToString();
+                drConditionTable["tableAttributeId"] = identityTableAttribute;
+                ruleSetXml.Tables["AttributeConditions"].Rows.Add(drConditionTable);
             }
 
             // The whole dataset is written back over the rules file, and the tree is then rebuilt
